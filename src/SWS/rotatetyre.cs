@@ -1,0 +1,25 @@
+using UnityEngine;
+using SWS;
+namespace SWS
+{
+	public class rotatetyre : MonoBehaviour {
+	
+	public GameObject mycar;
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+			// Only while avoidtrafic.walk is set, the tyre turns 10 degrees per frame, so its
+			// speed depends on frame rate.
+			if (mycar.GetComponent<avoidtrafic> ().walk) 
+			{
+				transform.Rotate(Vector3.right * 10);
+			}
+
+		}
+	}
+}

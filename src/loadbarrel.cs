@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds a reference in loadtodisable only.
+/// </summary>
+public class loadbarrel : MonoBehaviour {
+
+    public GameObject loadtodisable;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class redtruck : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	changetruck.trucknum = 1;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}
