@@ -29,12 +29,9 @@ public class changecontrol : MonoBehaviour {
             player1.GetComponent<RCCCarControllerV2>().disablesteering();
         }
     }
-    /// <summary>
-    /// Uses the player1 cached by changeControl1, so changeControl1 must have run at least once
-    /// first.
-    /// </summary>
     public void hidesteering()
     {
+        player1 = GameObject.FindGameObjectWithTag("bus");
         player1.GetComponent<RCCCarControllerV2>().disablesteering();
     }
 }

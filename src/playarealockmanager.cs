@@ -26,7 +26,7 @@ public class playarealockmanager : MonoBehaviour {
 	}
 	/// <summary>
 	/// On a win, the stored "unlock" value is raised to level + 1 and never lowered, because each
-	/// branch runs only when the stored value is lower. Levels 13 and 14 do not store anything.
+	/// branch runs only when the stored value is lower.
 	/// </summary>
 	public void unlockcheck () 
 	{
@@ -80,10 +80,11 @@ public class playarealockmanager : MonoBehaviour {
 		}
 		else if (sceneManager.level == 13 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt ("unlock") < 14) 
 		{
+			PlayerPrefs.SetInt ("unlock", 14);
 		}
 		else if (sceneManager.level == 14 && levelndscript.totalenemy == 0 && PlayerPrefs.GetInt ("unlock") < 15) 
 		{
-			
+			PlayerPrefs.SetInt ("unlock", 15);
 		}
 	}
 	

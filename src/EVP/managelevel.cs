@@ -97,73 +97,7 @@ RenderSettings.ambientLight = Color.white;
 	
 }
 	
-/// <summary>
-/// Every frame the active level method runs again, so the mission object is re-enabled and the
-/// player is snapped back to its start point each frame.
-/// </summary>
 void Update () {
-
-	if (sceneManager.level == 1) 
-	{
-		level1();
-	}
-	else if (sceneManager.level == 2) 
-	{
-		level2();
-	}
-	else if (sceneManager.level == 3) 
-	{
-		level3();
-	}
-	else if (sceneManager.level == 4) 
-	{
-		level4();
-	}
-	else if (sceneManager.level == 5) 
-	{
-		level5();
-	}
-		else if (sceneManager.level == 6) 
-	{
-		level6();
-	}
-	else if (sceneManager.level == 7) 
-	{
-		level7();
-	}
-	else if (sceneManager.level == 8) 
-	{
-		level8();
-	}
-	else if (sceneManager.level == 9) 
-	{
-		level9();
-	}
-	else if (sceneManager.level == 10) 
-	{
-		level10();
-	}
-	else if (sceneManager.level == 11) 
-	{
-		level11();
-	}
-	else if (sceneManager.level == 12) 
-	{
-		level12();
-	}
-	else if (sceneManager.level == 13) 
-	{
-		level13();
-	}
-	else if (sceneManager.level == 14) 
-	{
-		level14();
-	}
-	else if (sceneManager.level == 15) 
-	{
-		level15();
-	}
-	
 	// The camera is moved onto the player and retargeted every frame, so anything else that moves
 	// camera1 is overwritten.
 	camera1.transform.position = player.transform.position;
