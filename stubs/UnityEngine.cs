@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		public string name { get; set; }
 		internal bool destroyed;
 
 		/// <summary>
@@ -113,7 +113,7 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		public bool enabled = true;
+		public bool enabled { get; set; } = true;
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -424,7 +424,7 @@ namespace UnityEngine.SceneManagement
 {
 	public struct Scene
 	{
-		public string name;
+		public string name { get; set; }
 	}
 
 	public static class SceneManager

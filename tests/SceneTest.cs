@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -18,12 +20,32 @@ public abstract class SceneTest
 		AudioListener.volume = 1;
 	}
 
-	protected static GameObject Make(string name, string tag = "Untagged", GameObject parent = null)
+	protected static GameObject Make(string name, string tag = "Untagged", GameObject parent = null, bool active = true)
 	{
 		var gameObject = new GameObject(name) { tag = tag };
 		if (parent != null)
 			gameObject.transform.SetParent(parent.transform);
+		gameObject.SetActive(active);
 		return gameObject;
+	}
+
+	/// <summary>
+	/// What Debug.Log wrote while the action ran.
+	/// </summary>
+	protected static string Logged(Action action)
+	{
+		var console = Console.Out;
+		var log = new StringWriter();
+		Console.SetOut(log);
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return log.ToString();
 	}
 
 	protected static void Run(float seconds)
