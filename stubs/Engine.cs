@@ -17,6 +17,7 @@ namespace UnityEngine
 		static HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 		internal static string scene = "";
 		static int frame;
+		static double now;
 
 		/// <summary>
 		/// The texts GUI.Box and GUI.Label drew in the last frame.
@@ -30,7 +31,8 @@ namespace UnityEngine
 		{
 			frame++;
 			Time.deltaTime = seconds * Time.timeScale;
-			Time.time += Time.deltaTime;
+			now += Time.deltaTime;
+			Time.time = (float)now;
 			(down, pressed) = (pressed, down);
 			pressed.Clear();
 			foreach (var script in Live())
@@ -48,7 +50,7 @@ namespace UnityEngine
 					continue;
 				if (routine.owner.destroyed || !routine.owner.gameObject.activeInHierarchy)
 					routines.Remove(routine);
-				else if (frame > routine.since && Time.time + 1e-4f >= routine.until)
+				else if (frame > routine.since && now + 1e-4 >= routine.until)
 					Step(routine);
 			}
 			Drawn.Clear();
@@ -88,7 +90,7 @@ namespace UnityEngine
 				return;
 			}
 			coroutine.since = frame;
-			coroutine.until = Time.time + ((coroutine.routine.Current as WaitForSeconds)?.seconds ?? 0);
+			coroutine.until = now + ((coroutine.routine.Current as WaitForSeconds)?.seconds ?? 0);
 			if (!routines.Contains(coroutine))
 				routines.Add(coroutine);
 		}

@@ -383,7 +383,7 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
-		internal float until;
+		internal double until;
 		internal int since;
 	}
 }

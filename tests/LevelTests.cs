@@ -115,10 +115,17 @@ public class LevelTests : SceneTest
 		levelndscript.totalenemy = 0;
 		sceneManager.level = 1;
 		Make("playarealockmanager").AddComponent<playarealockmanager>();
+		var end = Make("levelndscript").AddComponent<levelndscript>();
+		end.enemyleft = Make("enemyleft").AddComponent<Text>();
+		end.audioS = end.gameObject.AddComponent<AudioSource>();
+		end.MINIMAP = Make("MINIMAP");
+		end.CANVASmaterial = Make("CANVASmaterial");
 		Run(4.5f);
 		Assert.Equal(0, PlayerPrefs.GetInt("unlock"));
+		Assert.True(end.MINIMAP.activeSelf);
 		Run(1f);
 		Assert.Equal(2, PlayerPrefs.GetInt("unlock"));
+		Assert.False(end.MINIMAP.activeSelf);
 	}
 
 	[Fact]

@@ -53,7 +53,10 @@ public class PassengerTests : SceneTest
 		Assert.True(passenger.GetComponent<splineMove>().enabled);
 		Assert.True(passenger.GetComponent<Animator>().GetBool("pick"));
 
-		Run(14.3f);
+		Run(14.0f);
+		Assert.True(bus.GetComponent<Rigidbody>().isKinematic);
+		Assert.True(pickup.fade.activeSelf);
+		Run(0.3f);
 		Assert.False(bus.GetComponent<Rigidbody>().isKinematic);
 		Assert.True(full.activeSelf);
 		Assert.False(empty.activeSelf);
