@@ -214,7 +214,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None,
 		UpArrow
 	}
 
