@@ -104,9 +104,15 @@ pickup.audio = pickupPoint.AddComponent<AudioSource>();
 pickup.impact = new AudioClip { name = "pickup bell" };
 pickup.sprite = Make("pickup sprite", parent: pickupPoint);
 pickup.fade = Make("pickup fade", parent: level.L1, active: false);
-var passenger = Make("passenger", parent: level.L1);
-passenger.AddComponent<Animator>().enabled = false;
-passenger.AddComponent<splineMove>().enabled = false;
+// A passenger walks once its Animator and splineMove are switched on.
+GameObject Walker(string name, bool active)
+{
+	var walker = Make(name, parent: level.L1, active: active);
+	walker.AddComponent<Animator>().enabled = false;
+	walker.AddComponent<splineMove>().enabled = false;
+	return walker;
+}
+var passenger = Walker("passenger", true);
 passenger.AddComponent<passangerwalk>();
 Make("passenger path", parent: level.L1).AddComponent<PathManager>();
 
@@ -120,9 +126,7 @@ drop.fade = Make("drop fade", parent: level.L1, active: false);
 drop.gola = Make("gola", parent: dropPoint);
 GameObject DropPassenger(string name)
 {
-	var walker = Make(name, parent: level.L1, active: false);
-	walker.AddComponent<Animator>().enabled = false;
-	walker.AddComponent<splineMove>().enabled = false;
+	var walker = Walker(name, false);
 	walker.AddComponent<dropwalk>();
 	return walker;
 }

@@ -48,7 +48,7 @@ namespace UnityEngine
 			{
 				if (!routines.Contains(routine))
 					continue;
-				if (routine.owner.destroyed || !routine.owner.gameObject.activeInHierarchy)
+				if (!routine.owner.gameObject.activeInHierarchy)
 					routines.Remove(routine);
 				else if (frame > routine.since && now + 1e-4 >= routine.until)
 					Step(routine);
@@ -71,7 +71,7 @@ namespace UnityEngine
 		static IEnumerable<MonoBehaviour> Live()
 		{
 			return objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToArray()
-				.Where(s => s.enabled && !s.destroyed && s.gameObject.activeInHierarchy);
+				.Where(s => s.enabled && s.gameObject.activeInHierarchy);
 		}
 
 		internal static Coroutine Run(MonoBehaviour owner, IEnumerator routine)

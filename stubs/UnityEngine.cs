@@ -10,31 +10,25 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name { get; set; }
-		internal bool destroyed;
 
 		/// <summary>
-		/// Takes a GameObject and its children out of the scene, or a component off its object; their
-		/// scripts and coroutines stop.
+		/// Takes a GameObject and its children out of the scene; their scripts and coroutines stop.
 		/// </summary>
 		public static void Destroy(Object obj)
 		{
-			obj.destroyed = true;
-			if (obj is GameObject go)
-				Engine.Remove(go);
-			else if (obj is Component c)
-				c.gameObject.components.Remove(c);
+			Engine.Remove((GameObject)obj);
 		}
 
 		/// <summary>
-		/// Makes "name(Clone)" with the original's tag at the given pose; its components are not copied.
+		/// Makes "name(Clone)" of the transform's object, with its tag, at the given pose; its
+		/// components are not copied.
 		/// </summary>
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Component
 		{
-			GameObject source = original is Component c ? c.gameObject : (GameObject)(Object)original;
-			var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
+			var copy = new GameObject(original.gameObject.name + "(Clone)") { tag = original.tag };
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			return (T)(original is GameObject ? copy : (Object)copy.transform);
+			return copy.transform as T;
 		}
 
 		public static T FindObjectOfType<T>() where T : Component
@@ -46,6 +40,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		public string tag = "Untagged";
+		internal bool destroyed;
 		internal readonly List<Component> components = new List<Component>();
 		bool active = true;
 
@@ -201,14 +196,8 @@ namespace UnityEngine
 
 	public struct Rect
 	{
-		public float x, y, width, height;
-
 		public Rect(float x, float y, float width, float height)
 		{
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
 		}
 	}
 
@@ -330,15 +319,7 @@ namespace UnityEngine
 
 	public class Animation : Behaviour
 	{
-		string playing;
-
-		public bool Play(string animation)
-		{
-			playing = animation;
-			return true;
-		}
-
-		public bool IsPlaying(string animation) => playing == animation;
+		public bool Play(string animation) => true;
 	}
 
 	public class Rigidbody : Component
