@@ -44,7 +44,7 @@ public class thundermanager : MonoBehaviour {
 	/// <summary>
 	/// Each cycle waits the same random i (between 2.0 and 3.9 s) twice, for example 2.5 s hidden
 	/// and then 2.5 s before the flash and sound. Random.Range(0,2) on ints returns 0 or 1 and
-	/// picks one of the two clips.
+	/// picks one of the two clips. The flash is hidden again 0.2 s after it shows.
 	/// </summary>
 	IEnumerator thunderstrom()
 	{
@@ -65,6 +65,8 @@ public class thundermanager : MonoBehaviour {
 			{
 				audio.PlayOneShot (thunder2, 0.7f);
 			}
+			yield return new WaitForSeconds(0.2f);
+			gameObject.transform.localScale = new Vector3 (0,0,0);
 		}
 
 	}

@@ -107,6 +107,8 @@ public class LevelTests : SceneTest
 		});
 		Assert.Equal(1, thunder.transform.localScale.x);
 		Assert.Contains("PlayOneShot thunder at volume 0.7", log);
+		Run(0.3f);
+		Assert.Equal(0, thunder.transform.localScale.x);
 	}
 
 	[Fact]
