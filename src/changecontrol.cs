@@ -3,7 +3,7 @@ using UnityEngine;
 public class changecontrol : MonoBehaviour {
 
     public GameObject player1;
-    bool b;
+    bool steeringon;
 	// Use this for initialization
 	void Start () {
         
@@ -19,8 +19,8 @@ public class changecontrol : MonoBehaviour {
     public void changeControl1()
     {
         player1 = GameObject.FindGameObjectWithTag("bus");
-        b = !b;
-        if (b)
+        steeringon = !steeringon;
+        if (steeringon)
         {
             player1.GetComponent<RCCCarControllerV2>().enablesteering();
         }
