@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// Toggles indicator visuals, switching the m-side and o-side sets on every bus model.
 /// </summary>
 public class indicator : MonoBehaviour {
-    bool my;
+    bool indicatoron;
     public GameObject other1;
     public GameObject m;
     public GameObject mi;
@@ -30,8 +30,8 @@ public class indicator : MonoBehaviour {
     {
         // Turning off only clears the m-side objects; the o-side objects turned off earlier stay
         // off.
-        my = !my;
-        if (my)
+        indicatoron = !indicatoron;
+        if (indicatoron)
         {
            m.GetComponent<Animator>().enabled= true;
            other1.GetComponent<Animator>().enabled = false;
@@ -48,7 +48,7 @@ public class indicator : MonoBehaviour {
             GreenBus0i.SetActive(false);
         }
      
-        if (!my)
+        if (!indicatoron)
         {
             mi.SetActive(false);
             doubledeckerMi.SetActive(false);
