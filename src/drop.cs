@@ -15,7 +15,7 @@ public class drop : MonoBehaviour {
     /// <summary>
     /// Counts entries so that the sequence runs only the first time the player enters.
     /// </summary>
-    int i;
+    int entries;
     public static bool drop1;
     public GameObject animatedcam;
     public GameObject rcccam;
@@ -53,10 +53,10 @@ public class drop : MonoBehaviour {
         {
             controlchange = GameObject.Find("control change Button");
             gola.SetActive(false);
-            i++;
-            if(i < 2)
+            entries++;
+            if(entries < 2)
             {
-                Debug.Log(i);
+                Debug.Log(entries);
                 passangers.SetActive(true);
                 passangers1.SetActive(true);
                 passangers2.SetActive(true);
