@@ -42,7 +42,7 @@ public class thundermanager : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Each cycle waits the same random i (between 2.0 and 3.9 s) twice, for example 2.5 s hidden
+	/// Each cycle waits the same random time (between 2.0 and 3.9 s) twice, for example 2.5 s hidden
 	/// and then 2.5 s before the flash and sound. Random.Range(0,2) on ints returns 0 or 1 and
 	/// picks one of the two clips. The flash is hidden again 0.2 s after it shows.
 	/// </summary>
@@ -51,13 +51,13 @@ public class thundermanager : MonoBehaviour {
 		while(true)
 		{
 			Debug.Log ("coroutine called");
-			float i =Random.Range (2.0f,3.9f);
-			int t = Random.Range (0,2);
-			yield return new WaitForSeconds(i);
+			float wait =Random.Range (2.0f,3.9f);
+			int clip = Random.Range (0,2);
+			yield return new WaitForSeconds(wait);
 			gameObject.transform.localScale = new Vector3 (0,0,0);
-			yield return new WaitForSeconds(i);
+			yield return new WaitForSeconds(wait);
 			gameObject.transform.localScale = new Vector3 (1,1,1);
-			if (t == 0) 
+			if (clip == 0) 
 			{
 				audio.PlayOneShot (thundersound, 0.7f);
 			}
